@@ -50,8 +50,8 @@ public class FrameCollection
 	public FrameCollection(XContainer document) { _document = document; }
 
 	/// <summary>
-	/// The first iframe whose name, source address (src before '?') and query (src after '?') all
-	/// equal the info's, as a browser on its document; null when none matches.
+	/// The first iframe with the info's name whose src is the info's source address and query
+	/// joined by '?', as a browser on its document; null when none matches.
 	/// </summary>
 	public Browser this[FrameInfo info]
 	{
